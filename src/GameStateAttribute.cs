@@ -1,0 +1,7 @@
+/// <summary>
+/// Marks components that belong to the GameState context.
+/// </summary>
+public sealed class GameStateAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public GameStateAttribute() : base("GameState") {
+    }
+}

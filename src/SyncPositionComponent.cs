@@ -1,0 +1,6 @@
+using Entitas;
+
+public class SyncPositionComponent : IComponent {
+    public ISyncPosition value;
+
+}

@@ -1,0 +1,156 @@
+using Entitas;
+using System;
+
+public class TrackingService
+{
+    readonly ITracker[] _tracker;
+    readonly UserDataService _userDataService;
+    readonly TimeService _timeService;
+
+    float _sessionStartedTime;
+    float _roundStartedTime;
+
+    /// <summary>
+    /// Trackers receive events in the order they are passed in.
+    /// </summary>
+    public TrackingService(UserDataService userDataService, TimeService timeService, params ITracker[] tracker)
+    {
+        _userDataService = userDataService;
+        _timeService = timeService;
+        _tracker = tracker;
+    }
+
+    // Game
+
+    public void TrackSessionStart()
+    {
+        // The session start time is kept so that TracKSessionEnd can work out the duration.
+        _sessionStartedTime = _timeService.time;
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackSessionStart();
+        }
+    }
+
+    public void TracKSessionEnd()
+    {
+        // The duration is in the units of timeService.time, rounded to a whole number. If no
+        // session was started, the start time is 0.
+        var duration = (int)Math.Round(_timeService.time - _sessionStartedTime);
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackSessionEnd(duration);
+        }
+    }
+
+    public void TrackRestart()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackRestart();
+        }
+    }
+
+    public void TrackTutorialComplete()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackTutorialComplete();
+        }
+    }
+
+    public void TrackRate()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackRate();
+        }
+    }
+
+    public void TrackXpromo()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackXpromo();
+        }
+    }
+
+    /// <summary>
+    /// Every tracker gets the Android variant, with the signature parsed from the receipt. The
+    /// signature is an empty string when parsing fails.
+    /// </summary>
+    public void TrackPurchase(string productId, string currencyCode, int quantity, double unitPrice, string transactionId, string receipt)
+    {
+        var googlePurchaseData = new GooglePurchaseData(receipt);
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackAndroidPurchase(productId, currencyCode, quantity, unitPrice, receipt, googlePurchaseData.signature);
+        }
+    }
+
+    public void TrackInterstitialShow()
+    {
+        // The counter is incremented before the checks, so the 10th and 25th shows each fire their
+        // achievement once, ahead of the show event itself.
+        _userDataService.interstitialsSeen++;
+        if (_userDataService.interstitialsSeen == 10)
+        {
+            foreach (var tracker in _tracker)
+            {
+                tracker.TrackInterstitialAchievement1();
+            }
+        }
+        if (_userDataService.interstitialsSeen == 25)
+        {
+            foreach (var tracker in _tracker)
+            {
+                tracker.TrackInterstitialAchievement2();
+            }
+        }
+
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackInterstitialShow();
+        }
+    }
+
+    public void TrackInterstitialFail()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackInterstitialFail();
+        }
+    }
+
+    public void TrackInterstitialLeave()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackInterstitialLeave();
+        }
+    }
+
+    public void TrackRewardedVideoShow()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackRewardedVideoShow();
+        }
+    }
+
+    public void TrackRewardedVideoFail()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackRewardedVideoFail();
+        }
+    }
+
+    public void TrackRewardedVideoLeave()
+    {
+        foreach (var tracker in _tracker)
+        {
+            tracker.TrackRewardedVideoLeave();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique]
+public sealed class WaitingForUserInputComponent : IComponent {
+}
