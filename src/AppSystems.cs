@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using Entitas;
+using Match_n_Tile;
 using UnityEngine.Scripting;
 
 /// <summary>

@@ -1,3 +1,5 @@
+using Entitas;
+
 public sealed class ApplyDamageSystem :  Entitas.ReactiveSystem<GameEntity> {
 	readonly Contexts _contexts;
     public ApplyDamageSystem(Contexts contexts) : base(contexts.game) {

@@ -39,10 +39,10 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
                 {
                     boostShuffle();
                 }
-            }, onAdCancel: () =>
+            }, onRewardedVideoNotAvailable: () =>
             {
                 _contexts.gameState.isShuffleBoostNoAdAvailable = true;
-            }, onAdError: () =>
+            }, onRewardedVideoFailed: () =>
             {
                 _contexts.gameState.isShuffleBoostNoAdAvailable = true;
             });
@@ -92,7 +92,7 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
         var avaliablePositions = new List<Vector2Int>();
         for (var i = 0; i < piecesCount; i++)
         {
-            avaliablePositions.Add(new Vector2Int(i % boardWidth, i / boardHeight));
+            avaliablePositions.Add(new Vector2Int(i % boardWidth, i / boardWidth));
         }
 
         // Twelve pieces of one score give a side of 4, so they fill three rows of a 4-wide block.
@@ -143,7 +143,7 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
         for (var i = 0; i < orderedPieces.Length; i++)
         {
             var piece = orderedPieces[i];
-            var rowNumber = i / configService.gameConfig.boardHeight;
+            var rowNumber = i / configService.gameConfig.boardWidth;
            
             var newPosition = i % configService.gameConfig.boardWidth;
             if (rowNumber % 2 != 0)

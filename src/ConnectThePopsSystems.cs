@@ -1,4 +1,5 @@
 using Entitas;
+using Match_n_Tile;
 
 
 public sealed class ConnectThePopsSystems : Feature

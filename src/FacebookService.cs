@@ -8,7 +8,8 @@ public class FacebookService : IAsyncService
     Action<IAsyncService> _onInitialized;
 
     /// <summary>
-    /// The SDK is asked to initialize only when it is not initialized yet.
+    /// The SDK is asked to initialize only when it is not initialized yet; otherwise the callback
+    /// fires at once.
     /// </summary>
     public void Initialize(Action<IAsyncService> onInitialized)
     {
@@ -18,6 +19,10 @@ public class FacebookService : IAsyncService
         {
             // Initialize the Facebook SDK
             Facebook.Unity.FB.Init(onInitComplete, onHideUnity);
+        }
+        else
+        {
+            onInitComplete();
         }
     }
 

@@ -7,6 +7,8 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
+using Match_n_Tile;
+
 public static class GameComponentsLookup {
 
     public const int Asset = 0;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 using UnityEngine;
+using Match_n_Tile;
 
 /// <summary>
 /// Entity type for the game context. Each component has a typed accessor, a has-check and Add,

@@ -25,7 +25,7 @@ public class GameServices: IAsyncService
         // Services are added in this order, and ServiceInitializer starts them from this list.
         assetService = _services.Add(new AssetService(assetConfig.objects));
         viewService = _services.Add(new ViewService(contexts, viewInstantiator));
-        entityService = _services.Add(new EntityService(contexts, viewRandomService));
+        entityService = _services.Add(new EntityService(contexts, AppServices.gameRandomService));
     }
 
     public void Initialize(System.Action<IAsyncService> onInitialized)

@@ -1,3 +1,5 @@
+using Match_n_Tile;
+
 public static class GameStateComponentsLookup {
 
     /// <summary>
@@ -84,12 +86,14 @@ public static class GameStateComponentsLookup {
     public const int WaitingForUserInput = 77;
     public const int XpLevel = 78;
     public const int XpLevelListener = 79;
+    public const int GameOver = 80;
+    public const int GameOverListener = 81;
 
     /// <summary>
     /// Sizes each entity's component array, so it must be one more than the highest index above (79
     /// + 1 = 80).
     /// </summary>
-    public const int TotalComponents = 80;
+    public const int TotalComponents = 82;
 
     /// <summary>
     /// Same order as the index constants: componentNames[51] is "Score" because Score = 51.
@@ -174,7 +178,9 @@ public static class GameStateComponentsLookup {
         "TutorialCompleteListener",
         "WaitingForUserInput",
         "XpLevel",
-        "XpLevelListener"
+        "XpLevelListener",
+        "GameOver",
+        "GameOverListener"
     };
 
     /// <summary>
@@ -261,6 +267,8 @@ public static class GameStateComponentsLookup {
         typeof(TutorialCompleteListenerComponent),
         typeof(WaitingForUserInputComponent),
         typeof(XpLevelComponent),
-        typeof(XpLevelListenerComponent)
+        typeof(XpLevelListenerComponent),
+        typeof(GameOverComponent),
+        typeof(GameOverListenerComponent)
     };
 }

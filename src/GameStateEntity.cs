@@ -1,3 +1,5 @@
+using Match_n_Tile;
+
 /// <summary>
 /// Entity holding the game-wide state. Each value sits in its own component slot, chosen by a
 /// GameStateComponentsLookup index. "has" or "is" means the slot is filled, not that the value is
@@ -3116,6 +3118,81 @@ public sealed class GameStateEntity : Entitas.Entity
             RemoveXpLevelListener();
         } else {
             ReplaceXpLevelListener(list);
+        }
+    }
+
+    static readonly GameOverComponent gameOverComponent = new GameOverComponent();
+
+    public bool isGameOver
+    {
+        get { return HasComponent(GameStateComponentsLookup.GameOver); }
+        set
+        {
+            if (value != isGameOver)
+            {
+                var index = GameStateComponentsLookup.GameOver;
+                if (value)
+                {
+                    var componentPool = GetComponentPool(index);
+                    var component = componentPool.Count > 0
+                            ? componentPool.Pop()
+                            : gameOverComponent;
+
+                    AddComponent(index, component);
+                }
+                else
+                {
+                    RemoveComponent(index);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Null when absent; check hasGameOverListener first.
+    /// </summary>
+    public GameOverListenerComponent gameOverListener { get { return (GameOverListenerComponent)GetComponent(GameStateComponentsLookup.GameOverListener); } }
+    public bool hasGameOverListener { get { return HasComponent(GameStateComponentsLookup.GameOverListener); } }
+
+    public void AddGameOverListener(System.Collections.Generic.List<IGameOverListener> newValue) {
+        var index = GameStateComponentsLookup.GameOverListener;
+        var component = CreateComponent<GameOverListenerComponent>(index);
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceGameOverListener(System.Collections.Generic.List<IGameOverListener> newValue) {
+        var index = GameStateComponentsLookup.GameOverListener;
+        var component = CreateComponent<GameOverListenerComponent>(index);
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveGameOverListener() {
+        RemoveComponent(GameStateComponentsLookup.GameOverListener);
+    }
+
+    /// <summary>
+    /// Appends in place; duplicates are kept.
+    /// </summary>
+    public void AddGameOverListener(IGameOverListener value) {
+        var list = hasGameOverListener
+            ? gameOverListener.value
+            : new System.Collections.Generic.List<IGameOverListener>();
+        list.Add(value);
+        ReplaceGameOverListener(list);
+    }
+
+    /// <summary>
+    /// Requires the listener component to exist.
+    /// </summary>
+    public void RemoveGameOverListener(IGameOverListener value, bool removeComponentWhenEmpty = true) {
+        var list = gameOverListener.value;
+        list.Remove(value);
+        if (removeComponentWhenEmpty && list.Count == 0) {
+            RemoveGameOverListener();
+        } else {
+            ReplaceGameOverListener(list);
         }
     }
 }

@@ -1260,4 +1260,35 @@ public sealed class GameStateMatcher {
     public static Entitas.IAnyOfMatcher<GameStateEntity> AnyOf(params Entitas.IMatcher<GameStateEntity>[] matchers) {
         return Entitas.Matcher<GameStateEntity>.AnyOf(matchers);
     }
+
+    static Entitas.IMatcher<GameStateEntity> _matcherGameOver;
+    static Entitas.IMatcher<GameStateEntity> _matcherGameOverListener;
+
+    public static Entitas.IMatcher<GameStateEntity> GameOver {
+        get {
+            if (_matcherGameOver == null) {
+                var matcher = (Entitas.Matcher<GameStateEntity>)Entitas.Matcher<GameStateEntity>.AllOf(
+                    GameStateComponentsLookup.GameOver
+                );
+                matcher.componentNames = GameStateComponentsLookup.componentNames;
+                _matcherGameOver = matcher;
+            }
+
+            return _matcherGameOver;
+        }
+    }
+
+    public static Entitas.IMatcher<GameStateEntity> GameOverListener {
+        get {
+            if (_matcherGameOverListener == null) {
+                var matcher = (Entitas.Matcher<GameStateEntity>)Entitas.Matcher<GameStateEntity>.AllOf(
+                    GameStateComponentsLookup.GameOverListener
+                );
+                matcher.componentNames = GameStateComponentsLookup.componentNames;
+                _matcherGameOverListener = matcher;
+            }
+
+            return _matcherGameOverListener;
+        }
+    }
 }

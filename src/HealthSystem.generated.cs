@@ -1,3 +1,5 @@
+using Entitas;
+
 public sealed class HealthSystem :  Entitas.ReactiveSystem<GameEntity> {
 
     public HealthSystem(Contexts contexts) : base(contexts.game) {

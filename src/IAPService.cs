@@ -181,7 +181,7 @@ public class IAPService : IStoreListener
 
     public void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason)
     {
-        string productId = product.definition.storeSpecificId;
+        string productId = product.definition.id;
 
         _logger
             .Debug(

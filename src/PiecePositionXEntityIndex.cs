@@ -1,4 +1,5 @@
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 
 /// <summary>
 /// Keeps one list per board column of live pieces, each sorted by row, so a column can be read

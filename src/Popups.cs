@@ -338,7 +338,7 @@ public class LevelUpPopup : AbstractPopup
     }
 }
 
-public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedListener
+public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedListener, IGameOverListener
 {
     public FlexibleUIButton playButton;
     public FlexibleUIButton settingsButton;
@@ -383,6 +383,7 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
         // done, starts play directly.
         _contexts.app.CreateEntity().AddInitializedListener(this);
         _contexts.gameState.CreateEntity().AddGamePausedListener(this);
+        _contexts.gameState.CreateEntity().AddGameOverListener(this);
         iapService.OnPurchase += onPurchase;
     }
 
@@ -489,6 +490,9 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener
 
     void Awake()
     {
+        _reachabilityListener = Contexts.sharedInstance.app.CreateEntity();
+        _reachabilityListener.AddReachabilityListener(this);
+        iapService.OnPurchase += onPurchase;
         gameObject.SetActive(false);
     }
 

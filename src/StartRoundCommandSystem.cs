@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
+using Match_n_Tile;
 using UnityEngine;
 
 public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity> {
@@ -31,6 +32,7 @@ public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity> {
         _contexts.gameState.ReplacePendingMove(new HashSet<GameEntity>());
         _contexts.gameState.ReplacePendingDisappear(new HashSet<GameEntity>());
         _contexts.gameState.ReplaceMovesCount(0);
+        _contexts.gameState.ReplaceScore(0);
         _contexts.gameState.isRoundStarted = true;
         _contexts.gameState.isWaitingForUserInput = true;
 

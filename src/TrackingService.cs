@@ -24,7 +24,7 @@ public class TrackingService
 
     public void TrackSessionStart()
     {
-        // The session start time is kept so that TracKSessionEnd can work out the duration.
+        // The session start time is kept so that TrackSessionEnd can work out the duration.
         _sessionStartedTime = _timeService.time;
         foreach (var tracker in _tracker)
         {
@@ -32,7 +32,7 @@ public class TrackingService
         }
     }
 
-    public void TracKSessionEnd()
+    public void TrackSessionEnd()
     {
         // The duration is in the units of timeService.time, rounded to a whole number. If no
         // session was started, the start time is 0.

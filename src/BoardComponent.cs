@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique]
+public sealed class BoardComponent : IComponent {
+    public int x;
+    public int y;
+}

@@ -1,0 +1,4 @@
+using Entitas;
+
+[GameState]
+public sealed class CheckGameOverComponent : IComponent {}

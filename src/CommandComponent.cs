@@ -1,0 +1,4 @@
+using Entitas;
+
+[Command]
+public sealed class CommandComponent : IComponent {}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique, Event(EventTarget.Any)]
+public sealed class CurrentTutorialStepComponent : IComponent {
+    public int value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+[Game]
+public sealed class DamageComponent : IComponent {
+    public int value;
+}

@@ -1,0 +1,8 @@
+using TMPro;
+using UnityEngine;
+
+public class FlexibleUIData : ScriptableObject
+{
+    public Sprite backgroundSprite;
+    public TMP_FontAsset font;
+}

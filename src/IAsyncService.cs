@@ -1,0 +1,4 @@
+public interface IAsyncService
+{
+    void Initialize(System.Action<IAsyncService> onInitialized);
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IAudioSource
+{
+    void PlayOneShot(AudioClip clip, float volume);
+}

@@ -1,0 +1,5 @@
+public interface IServicesConfig
+{
+    string googlePlayAppId { get; }
+    string tenjinApiKey { get; }
+}

@@ -1,0 +1,6 @@
+public interface ITutorialStep
+{
+    void CreateBoard();
+    bool VerifyCorrectInput();
+    void Cleanup(bool didPass);
+}

@@ -1,0 +1,4 @@
+public interface IView
+{
+    void Link(GameEntity entity);
+}

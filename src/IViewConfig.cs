@@ -1,0 +1,5 @@
+public interface IViewConfig
+{
+    BannerPosition bannerPosition { get; }
+    int bannerHeight { get; }
+}

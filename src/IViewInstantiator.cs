@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IViewInstantiator
+{
+    GameObject Instantiate(GameObject prefab);
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+[Game]
+public sealed class IdComponent : IComponent {
+    public int value;
+}

@@ -1,0 +1,7 @@
+public enum ImpactFeedback
+{
+    None,
+    Light,
+    Medium,
+    Heavy
+}

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Unique, Event(EventTarget.Any)]
+public sealed class InitializedComponent : IComponent {}

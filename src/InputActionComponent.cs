@@ -1,0 +1,4 @@
+using Entitas;
+
+[InputAction]
+public sealed class InputActionComponent : IComponent {}

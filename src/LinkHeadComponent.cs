@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Game, Unique, Event(EventTarget.Any)]
+public sealed class LinkHeadComponent : IComponent {}

@@ -1,0 +1,6 @@
+using Entitas;
+
+[Game]
+public sealed class MaxHealthComponent : IComponent {
+    public int value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+[Game]
+public sealed class MergeWithComponent : IComponent {
+    public GameEntity value;
+}

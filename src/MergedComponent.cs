@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Game, Cleanup(CleanupMode.RemoveComponent)]
+public sealed class MergedComponent : IComponent {}

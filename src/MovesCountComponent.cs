@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique]
+public sealed class MovesCountComponent : IComponent {
+    public int value;
+}

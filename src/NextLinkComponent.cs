@@ -1,0 +1,6 @@
+using Entitas;
+
+[Game]
+public sealed class NextLinkComponent : IComponent {
+    public GameEntity value;
+}

@@ -1,0 +1,7 @@
+public enum NotificationFeedback
+{
+    None,
+    Success,
+    Warning,
+    Error
+}

@@ -1,0 +1,4 @@
+using Entitas;
+
+[Game]
+public sealed class PieceComponent : IComponent {}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Game, Event(EventTarget.Self)]
+public sealed class PositionXComponent : IComponent {
+    public int value;
+}

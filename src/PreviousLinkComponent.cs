@@ -1,0 +1,6 @@
+using Entitas;
+
+[Game]
+public sealed class PreviousLinkComponent : IComponent {
+    public GameEntity value;
+}

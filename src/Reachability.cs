@@ -1,0 +1,6 @@
+public enum Reachability
+{
+    None,
+    Offline,
+    Online
+}

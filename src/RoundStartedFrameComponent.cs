@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique, Cleanup(CleanupMode.DestroyEntity)]
+public sealed class RoundStartedFrameComponent : IComponent {}

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique, Event(EventTarget.Any)]
+public sealed class ScoreMultiplierBoostUnlockedComponent : IComponent {}

@@ -1,0 +1,5 @@
+public enum SelectionFeedback
+{
+    None,
+    Medium
+}

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[GameState, Unique]
+public sealed class ShowingAdComponent : IComponent {}

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Boots the game the way the example does, in a data folder of the test's own.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+    protected GameHost game;
+
+    protected static Contexts contexts => Contexts.sharedInstance;
+
+    /// <summary>
+    /// Stores values in the saved data before the next boot, as an earlier run would have.
+    /// </summary>
+    protected void Saved(params (string key, object value)[] values)
+    {
+        Application.persistentDataPath = dataDir;
+        FrameLoop.Reset();
+        foreach (var (key, value) in values)
+        {
+            if (value is string text) PlayerPrefs.SetString(key, text);
+            else PlayerPrefs.SetInt(key, value is bool flag ? (flag ? 1 : 0) : (int)value);
+        }
+        PlayerPrefs.Save();
+    }
+
+    /// <summary>
+    /// A boot after the GDPR question was answered, with the tutorial done unless told otherwise.
+    /// </summary>
+    protected GameHost Boot(bool tutorialComplete = true)
+    {
+        Saved(("gdprConsent", 1), ("tutorialComplete", tutorialComplete));
+        return game = GameHost.Boot(dataDir);
+    }
+
+    /// <summary>
+    /// Boots with the tutorial done and starts a round from the main menu.
+    /// </summary>
+    protected GameHost Play()
+    {
+        Boot();
+        game.Click("playButton");
+        game.Wait(0.5f);
+        return game;
+    }
+
+    protected string Label(int x, int y) => game.ViewAt(x, y)?.label.text;
+
+    protected string[] Row(int y) => Enumerable.Range(0, 5).Select(x => Label(x, y)).ToArray();
+
+    /// <summary>
+    /// Lays the board out as the rows given, top row first, the way a saved game is restored.
+    /// </summary>
+    protected void SavedBoard(params string[] rows)
+    {
+        var pieces = rows.SelectMany((row, i) => row.Split(' ').Select((score, x) =>
+            "{\"x\":" + x + ",\"y\":" + (rows.Length - 1 - i) + ",\"score\":\"" + score + "\"}"));
+        Saved(("gdprConsent", 1), ("tutorialComplete", true), ("saveGame", "{\"pieces\":[" + string.Join(",", pieces) + "]}"));
+    }
+
+    public void Dispose()
+    {
+        FrameLoop.Reset();
+        UnityEngine.Purchasing.UnityPurchasing.Reset();
+        AdMobAdProvider.grantRewardedVideos = false;
+        if (Directory.Exists(dataDir)) Directory.Delete(dataDir, true);
+    }
+}
