@@ -121,6 +121,7 @@ public class GameHost
         overlay.shuffleBoostButton.transform.SetParent(overlay.boostButtons.transform);
         overlay.scoreMultiplierBoostButton.transform.SetParent(overlay.boostButtons.transform);
         overlay.pieceScoreBoostButton.transform.SetParent(overlay.boostButtons.transform);
+        overlay.scoreMultiplierParticleSystem.AddComponent<ParticleSystem>();
         add<MainMenuPopup>(canvas, "MainMenu");
         add<SettingsPopup>(canvas, "Settings");
         var themePopup = add<ThemePopup>(canvas, "Themes");

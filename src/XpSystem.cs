@@ -3,8 +3,8 @@ using Entitas;
 
 /// <summary>
 /// Each move earns XP; a level gained sets XpLevel and its score multiplier and shows the level-up
-/// popup, and from rateStartLevel every rateLevelInterval levels the rate popup while the user has
-/// not rated.
+/// popup, and from rateStartLevel every rateLevelInterval levels the rate popup after it while the
+/// user has not rated.
 /// </summary>
 public sealed class XpSystem : ReactiveSystem<GameStateEntity> {
     readonly Contexts _contexts;
@@ -41,10 +41,17 @@ public sealed class XpSystem : ReactiveSystem<GameStateEntity> {
         gameState.ReplaceXpLevel(level);
         gameState.ReplaceScoreMultiplier(SyncXpLevelSystem.GetScoreMultiplier(level));
         gameState.ReplaceLevelUpTimeInterval(gameConfig.levelUpForcedTimeInterval);
-        ((LevelUpPopup)popupService.Push("LevelUp")).SetLevel(level);
+        var popup = popupService.Push("LevelUp");
+        ((LevelUpPopup)popup).SetLevel(level);
         if (!userDataService.rate && level >= gameConfig.rateStartLevel
             && (level - gameConfig.rateStartLevel) % gameConfig.rateLevelInterval == 0) {
-            popupService.Push("Rate");
+            // Both popups pause the game when shown, so the rate popup follows the level-up one.
+            popup.OnHidden += onLevelUpHidden;
         }
+    }
+
+    void onLevelUpHidden(IPopup popup) {
+        popup.OnHidden -= onLevelUpHidden;
+        popupService.Push("Rate");
     }
 }

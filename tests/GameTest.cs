@@ -63,6 +63,24 @@ public abstract class GameTest : IDisposable
         Saved(("gdprConsent", 1), ("tutorialComplete", true), ("saveGame", "{\"pieces\":[" + string.Join(",", pieces) + "]}"));
     }
 
+    /// <summary>
+    /// Links the first two neighbouring pieces of equal score found and releases.
+    /// </summary>
+    protected void MakeMove()
+    {
+        for (var x = 0; x < 5; x++)
+            for (var y = 0; y < 6; y++)
+                foreach (var (nx, ny) in new[] { (x + 1, y), (x, y + 1) })
+                    if (Label(x, y) != null && Label(x, y) == Label(nx, ny))
+                    {
+                        game.Play((x, y), (nx, ny));
+                        return;
+                    }
+        Assert.Fail("no move left");
+    }
+
+    protected static readonly string[] AllTwos = Enumerable.Repeat("2 2 2 2 2", 6).ToArray();
+
     public void Dispose()
     {
         FrameLoop.Reset();
