@@ -95,15 +95,21 @@ public class GameHost
 
     T add<T>(GameObject parent, string name) where T : Component
     {
-        var component = child(parent, name).AddComponent<T>();
-        Fill(component);
-        return component;
+        return Fill(child(parent, name).AddComponent<T>());
+    }
+
+    /// <summary>
+    /// Sets a serialized value the scene would hold.
+    /// </summary>
+    static void set(Component component, string field, object value)
+    {
+        component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(component, value);
     }
 
     void buildGameScene()
     {
         var scene = root("Game");
-        Fill(add<Camera>(scene, "Camera").gameObject.AddComponent<SafeAreaCamera>());
+        set(Fill(add<Camera>(scene, "Camera").gameObject.AddComponent<SafeAreaCamera>()), "_minSize", 5f);
         add<LinkView>(scene, "LinkView");
         add<PiecePreview>(scene, "PiecePreview");
         add<Finger>(scene, "Finger");
@@ -116,7 +122,7 @@ public class GameHost
         var canvas = add<Canvas>(scene, "Canvas").gameObject;
         canvas.AddComponent<RectTransform>();
         canvas.AddComponent<CanvasScaler>();
-        Fill(canvas.AddComponent<SafeAreaCanvas>());
+        set(Fill(canvas.AddComponent<SafeAreaCanvas>()), "_referenceResolution", new Vector2(1080, 1920));
         var overlay = add<UIOverlayController>(canvas, "Overlay");
         overlay.shuffleBoostButton.transform.SetParent(overlay.boostButtons.transform);
         overlay.scoreMultiplierBoostButton.transform.SetParent(overlay.boostButtons.transform);
@@ -150,7 +156,7 @@ public class GameHost
     /// type gets a new child object carrying that component (a field named "button" is the
     /// object's own button), and assets get blank placeholders.
     /// </summary>
-    public static void Fill(Component component, int depth = 0)
+    public static T Fill<T>(T component, int depth = 0) where T : Component
     {
         for (var type = component.GetType(); type != typeof(MonoBehaviour) && type != null; type = type.BaseType)
         {
@@ -192,6 +198,7 @@ public class GameHost
                 }
             }
         }
+        return component;
     }
 
     public void Frames(int count)

@@ -8,7 +8,7 @@ public class AdMobAdProvider : IAdProvider
     /// </summary>
     public static bool grantRewardedVideos;
 
-    public bool bannerShown;
+    public static bool bannerShown;
 
     readonly TrackingService _trackingService;
 

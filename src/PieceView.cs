@@ -38,6 +38,8 @@ public class PieceView : MonoBehaviour, IView, IPieceScoreListener, IPositionXLi
         entity.AddHintRemovedListener(this);
         entity.AddGameDestroyedListener(this);
 
+        themeService.OnThemeChanged += onThemeChanged;
+
         OnPieceScore(entity, entity.pieceScore.value);
         OnPositionX(entity, entity.positionX.value);
         setLinked(entity.isLinked);
@@ -86,7 +88,13 @@ public class PieceView : MonoBehaviour, IView, IPieceScoreListener, IPositionXLi
 
     public void OnDestroyed(GameEntity entity)
     {
+        themeService.OnThemeChanged -= onThemeChanged;
         Destroy(gameObject);
+    }
+
+    void onThemeChanged(ITheme theme)
+    {
+        OnPieceScore(entity, entity.pieceScore.value);
     }
 
     public void OnPointerDown(PointerEventData eventData)

@@ -429,7 +429,10 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
         // A paused round resumes after an interstitial; otherwise the last round is cleaned up to
         // start a new one.
         if (_contexts.gameState.hasGamePaused) {
-    		adService.ShowInterstitial(() => popupService.Pop(() => _contexts.inputAction.CreateResumeGame()));
+    		adService.ShowInterstitial(() => popupService.Pop(() => {
+    		    _contexts.gameState.isResumeGameCountdown = true;
+    		    _contexts.inputAction.CreateResumeGame();
+    		}));
         } else {
             popupService.Pop(() => _contexts.inputAction.CreateCleanupPreviousRound());
         }
@@ -463,7 +466,7 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
     public void OnGamePaused(GameStateEntity entity, bool silent)
     {
         // Silent pauses, pauses outside a round and pauses caused by an ad do not open the menu.
-        if (!silent && _contexts.gameState.isRoundStarted && !_contexts.gameState.isShowingAd)
+        if (!silent && _contexts.gameState.isRoundStarted && !_contexts.app.isAsyncLoading)
             popupService.Push(id);
     }
 

@@ -26,6 +26,9 @@ public sealed class RestartRoundCommandSystem : ReactiveSystem<CommandEntity> {
         // SingleEntity throws unless exactly one command was collected this frame.
         var commandEntity = entities.SingleEntity();
 
+        // A restart starts a new board, so the saved one is not restored.
+        AppServices.userDataService.saveGame = string.Empty;
+        AppServices.trackingService.TrackRestart();
         _contexts.inputAction.CreateCleanupPreviousRound();
         
         commandEntity.isProcessed = true;

@@ -12,7 +12,20 @@ public abstract class GameTest : IDisposable
     protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
     protected GameHost game;
 
+    readonly StringWriter _console = new StringWriter();
+    readonly TextWriter _stdout = Console.Out;
+
     protected static Contexts contexts => Contexts.sharedInstance;
+
+    protected GameTest()
+    {
+        Console.SetOut(_console);
+    }
+
+    /// <summary>
+    /// What the game wrote to the console: the trackers' and SDK stand-ins' logs.
+    /// </summary>
+    protected string Output => _console.ToString();
 
     /// <summary>
     /// Stores values in the saved data before the next boot, as an earlier run would have.
@@ -83,7 +96,10 @@ public abstract class GameTest : IDisposable
 
     public void Dispose()
     {
+        Console.SetOut(_stdout);
         FrameLoop.Reset();
+        Screen.safeArea = new Rect(0, 0, Screen.width, Screen.height);
+        AdMobAdProvider.bannerShown = false;
         UnityEngine.Purchasing.UnityPurchasing.Reset();
         AdMobAdProvider.grantRewardedVideos = false;
         if (Directory.Exists(dataDir)) Directory.Delete(dataDir, true);

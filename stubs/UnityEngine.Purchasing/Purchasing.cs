@@ -161,6 +161,13 @@ namespace UnityEngine.Purchasing
 
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
+            // A store answers later, so the answer comes on the next frame.
+            DesperateDevs.Unity.CoroutineRunner.Run(answer(listener, builder));
+        }
+
+        static System.Collections.IEnumerator answer(IStoreListener listener, ConfigurationBuilder builder)
+        {
+            yield return null;
             if (storeAvailable)
             {
                 var store = new Store(listener, builder.products);

@@ -1,0 +1,41 @@
+using System.Linq;
+using Xunit;
+
+public class SettingsTests : GameTest
+{
+    [Fact]
+    public void ThemeChosenInThemePopupRecoloursAndIsRemembered()
+    {
+        Play();
+        game.Click("Overlay/pauseButton");
+        game.Click("MainMenu/settingsButton");
+        game.Click("Settings/themeButton");
+        Assert.Contains("Themes", game.Popups);
+
+        game.Click("selectNight");
+
+        var theme = AppServices.themeService.currentTheme;
+        Assert.Equal("Night", theme.name);
+        var piece = game.ViewAt(0, 0);
+        Assert.Equal(AppServices.themeService.GetPieceColor(piece.entity.pieceScore.value), piece.background.color);
+        Assert.Equal(theme.uiTextColor, game.Active<UIOverlayController>().Single().scoreLabel.color);
+
+        Boot();
+        Assert.Equal("Night", AppServices.themeService.currentTheme.name);
+    }
+
+    [Fact]
+    public void SoundSwitchMutesAndIsRemembered()
+    {
+        Boot();
+        Assert.False(GameServices.audioService.mute);
+        game.Click("MainMenu/settingsButton");
+        game.Click("Settings/soundButton");
+
+        Assert.True(GameServices.audioService.mute);
+        Assert.False(AppServices.userDataService.sound);
+
+        Boot();
+        Assert.True(GameServices.audioService.mute);
+    }
+}
