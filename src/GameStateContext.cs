@@ -182,6 +182,29 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity> {
         gamePausedEntity.Destroy();
     }
 
+    public GameStateEntity highscoreEntity { get { return GetGroup(GameStateMatcher.Highscore).GetSingleEntity(); } }
+    public HighscoreComponent highscore { get { return highscoreEntity.highscore; } }
+    public bool hasHighscore { get { return highscoreEntity != null; } }
+
+    public GameStateEntity SetHighscore(System.Numerics.BigInteger newValue) {
+        if (hasHighscore) {
+            throw new Entitas.EntitasException("Could not set Highscore!\n" + this + " already has an entity with HighscoreComponent!",
+                "You should check if the context already has a highscoreEntity before setting it or use context.ReplaceHighscore().");
+        }
+        var entity = CreateEntity();
+        entity.AddHighscore(newValue);
+        return entity;
+    }
+
+    public void ReplaceHighscore(System.Numerics.BigInteger newValue) {
+        var entity = highscoreEntity;
+        if (entity == null) {
+            entity = SetHighscore(newValue);
+        } else {
+            entity.ReplaceHighscore(newValue);
+        }
+    }
+
     public GameStateEntity hintActivatedEntity { get { return GetGroup(GameStateMatcher.HintActivated).GetSingleEntity(); } }
     public bool isHintActivated {
         get { return hintActivatedEntity != null; }
@@ -585,21 +608,6 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity> {
             entity = SetScoreMultiplier(newValue);
         } else {
             entity.ReplaceScoreMultiplier(newValue);
-        }
-    }
-
-    public GameStateEntity showingAdEntity { get { return GetGroup(GameStateMatcher.ShowingAd).GetSingleEntity(); } }
-    public bool isShowingAd {
-        get { return showingAdEntity != null; }
-        set {
-            var entity = showingAdEntity;
-            if (value != (entity != null)) {
-                if (value) {
-                    CreateEntity().isShowingAd = true;
-                } else {
-                    entity.Destroy();
-                }
-            }
         }
     }
 

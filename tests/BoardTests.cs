@@ -49,14 +49,23 @@ public class BoardTests : GameTest
         game.Drag(1, 0);
         game.Drag(2, 0);
         Assert.True(game.ViewAt(2, 0).isLinked);
+        var line = game.Active<LinkView>().Single().link;
+        Assert.True(line.gameObject.activeSelf);
+        Assert.Equal(3, line.positionCount);
+        var preview = game.Active<PiecePreview>().Single().piecePreview;
+        Assert.Equal("8", preview.label.text);
         game.Release();
         game.Wait(0.5f);
+
+        Assert.False(line.gameObject.activeSelf);
+        Assert.False(preview.gameObject.activeSelf);
 
         // Three 4s give 8 in the head; the two columns above the merged pieces drop by one.
         Assert.Equal(new[] { "4", "8", "8", "2", "2" }, Row(0));
         Assert.Equal("2", Label(0, 4));
         Assert.All(Enumerable.Range(0, 6), y => Assert.All(Row(y), l => Assert.NotNull(l)));
         Assert.Equal("8", game.Active<UIOverlayController>().Single().scoreLabel.text);
+        Assert.Equal(8, (int)contexts.gameState.highscore.value);
         Assert.False(game.ViewAt(2, 0).isLinked);
     }
 

@@ -39,6 +39,7 @@ public class MenuTests : GameTest
 
         Assert.True(contexts.gameState.isRoundStarted);
         Assert.Equal(0, (int)contexts.gameState.score.value);
+        Assert.NotEqual(0, (int)contexts.gameState.highscore.value);
         Assert.Equal(30, game.Active<PieceView>().Count());
         Assert.Contains(game.Active<PieceView>(), v => v.label.text != "2");
         Assert.Contains("TrackRestart", Output);
