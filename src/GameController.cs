@@ -108,7 +108,7 @@ public class GameController : MonoBehaviour
         }
 
         _contexts.app.ReplaceApplicationPaused(paused);
-        SaveGame.Save();
+        saveRound();
         if (paused)
         {
             AppServices.trackingService.TrackSessionEnd();
@@ -122,6 +122,18 @@ public class GameController : MonoBehaviour
     void OnApplicationQuit()
     {
         if (_systems != null)
+        {
+            saveRound();
+        }
+    }
+
+    /// <summary>
+    /// Only a running round is saved: outside one the board is empty or already lost, and the next
+    /// round would restore it.
+    /// </summary>
+    void saveRound()
+    {
+        if (_contexts.gameState.isRoundStarted)
         {
             SaveGame.Save();
         }

@@ -101,6 +101,14 @@ public class BoardTests : GameTest
         Assert.False(contexts.gameState.isRoundStarted);
         Assert.Contains("MainMenu", game.Popups);
         Assert.True(game.ViewAt(1, 5).entity.isGameOverExplode);
+
+        // A pause in the menu keeps the lost board from being restored by the next round.
+        game.Pause();
+        game.Click("playButton");
+        game.Wait(0.5f);
+        Assert.True(contexts.gameState.isRoundStarted);
+        Assert.Equal(30, game.Active<PieceView>().Count());
+        Assert.DoesNotContain(game.Active<PieceView>(), v => v.label.text == "256");
     }
 
     [Fact]
