@@ -3,16 +3,6 @@ using Xunit;
 
 public class BoardTests : GameTest
 {
-    // No piece has an equal neighbour but the two 128s at the top left.
-    static readonly string[] OnePairLeft = {
-        "128 128 64 128 64",
-        "16 32 16 32 16",
-        "64 128 64 128 64",
-        "16 32 16 32 16",
-        "64 128 64 128 64",
-        "16 32 16 32 16",
-    };
-
     [Fact]
     public void TutorialStepZeroPassesAndStepOneIsRebuiltAfterWrongLink()
     {
@@ -34,16 +24,13 @@ public class BoardTests : GameTest
     [Fact]
     public void LinkAndReleaseMergesIntoHeadScoresAndRefills()
     {
-        SavedBoard(
+        Play(
             "2 4 8 2 4",
             "4 8 2 4 8",
             "8 2 4 8 2",
             "2 4 8 2 4",
             "4 8 2 4 8",
             "4 4 4 2 2");
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
-        game.Wait(0.5f);
 
         game.Tap(0, 0);
         game.Drag(1, 0);
@@ -72,10 +59,7 @@ public class BoardTests : GameTest
     [Fact]
     public void TapOnOtherScoreOrOutOfReachIsRefused()
     {
-        SavedBoard(OnePairLeft);
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
-        game.Wait(0.5f);
+        Play(OnePairLeft);
 
         game.Tap(0, 5);
         game.Drag(0, 4);
@@ -90,10 +74,7 @@ public class BoardTests : GameTest
     [Fact]
     public void BoardWithNoLinkLeftEndsRoundInMainMenu()
     {
-        SavedBoard(OnePairLeft);
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
-        game.Wait(0.5f);
+        Play(OnePairLeft);
 
         game.Play((0, 5), (1, 5));
 
@@ -128,9 +109,7 @@ public class BoardTests : GameTest
     [Fact]
     public void IdleBoardGetsHintThatReleaseClears()
     {
-        SavedBoard(OnePairLeft);
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
+        Play(OnePairLeft);
         game.Wait(1);
         Assert.DoesNotContain(game.Active<PieceView>(), v => v.isHinted);
 

@@ -3,24 +3,13 @@ using Xunit;
 
 public class BoostTests : GameTest
 {
-    static readonly string[] Checkerboard = {
-        "128 128 64 128 64",
-        "16 32 16 32 16",
-        "64 128 64 128 64",
-        "16 32 16 32 16",
-        "64 128 64 128 64",
-        "16 32 16 32 16",
-    };
-
     void PlayWithBoosts(int purchased, string[] board)
     {
-        SavedBoard(board);
         Saved(("purchasedBoosts", purchased), ("shuffleBoostUnlocked", true),
             ("scoreMultiplierBoostUnlocked", true), ("pieceScoreBoostUnlocked", true));
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
+        Play(board);
         // The unlocked buttons play their unlock animation as the round starts.
-        game.Wait(1);
+        game.Wait(0.5f);
     }
 
     int EqualNeighbours() => Enumerable.Range(0, 5).SelectMany(x => Enumerable.Range(0, 6).Select(y => (x, y)))
@@ -31,7 +20,7 @@ public class BoostTests : GameTest
     [Fact]
     public void ShuffleSpendsPurchasedBoostAndGroupsEqualScores()
     {
-        PlayWithBoosts(2, Checkerboard);
+        PlayWithBoosts(2, OnePairLeft);
         var scores = game.Active<PieceView>().Select(v => v.label.text).OrderBy(s => s).ToArray();
         Assert.Equal(1, EqualNeighbours());
 
@@ -78,7 +67,7 @@ public class BoostTests : GameTest
     [Fact]
     public void WithoutPurchaseOrAdShowsNoAdBubbleAndSpendsNothing()
     {
-        PlayWithBoosts(0, Checkerboard);
+        PlayWithBoosts(0, OnePairLeft);
 
         game.Click("shuffleBoostButton/boostButton");
         game.Wait(1);
@@ -92,11 +81,9 @@ public class BoostTests : GameTest
     [Fact]
     public void BoostUnlocksAtXpThresholdAndStaysUnlockedAfterReboot()
     {
-        SavedBoard(AllTwos);
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
+        Play(AllTwos);
         Assert.False(contexts.gameState.isShuffleBoostUnlocked);
-        game.Wait(10.5f);
+        game.Wait(10);
         MakeMove();
         MakeMove();
 

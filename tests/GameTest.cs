@@ -52,11 +52,20 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>
-    /// Boots with the tutorial done and starts a round from the main menu.
+    /// Boots with the tutorial done, on the saved board when one is given, and starts a round from
+    /// the main menu.
     /// </summary>
-    protected GameHost Play()
+    protected GameHost Play(params string[] board)
     {
-        Boot();
+        if (board.Length > 0)
+        {
+            SavedBoard(board);
+            game = GameHost.Boot(dataDir);
+        }
+        else
+        {
+            Boot();
+        }
         game.Click("playButton");
         game.Wait(0.5f);
         return game;
@@ -91,6 +100,16 @@ public abstract class GameTest : IDisposable
                     }
         Assert.Fail("no move left");
     }
+
+    // No piece has an equal neighbour but the two 128s at the top left.
+    protected static readonly string[] OnePairLeft = {
+        "128 128 64 128 64",
+        "16 32 16 32 16",
+        "64 128 64 128 64",
+        "16 32 16 32 16",
+        "64 128 64 128 64",
+        "16 32 16 32 16",
+    };
 
     protected static readonly string[] AllTwos = Enumerable.Repeat("2 2 2 2 2", 6).ToArray();
 

@@ -27,10 +27,7 @@ public class MenuTests : GameTest
     [Fact]
     public void RestartStartsNewRoundAndIsTracked()
     {
-        SavedBoard(AllTwos);
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
-        game.Wait(0.5f);
+        Play(AllTwos);
         MakeMove();
         Assert.NotEqual(0, (int)contexts.gameState.score.value);
 

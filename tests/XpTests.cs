@@ -7,11 +7,9 @@ public class XpTests : GameTest
     [Fact]
     public void MovesRaiseLevelAndShowLevelUpBannerThenPlayResumes()
     {
-        SavedBoard(AllTwos);
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
+        Play(AllTwos);
         // Once the level-up interval has run out each move earns the largest step.
-        game.Wait(10.5f);
+        game.Wait(10);
         MakeMove();
         Assert.DoesNotContain("LevelUp", game.Popups);
         MakeMove();
@@ -33,11 +31,9 @@ public class XpTests : GameTest
     [Fact]
     public void RateLevelShowsRatePopupAndNoThanksIsRemembered()
     {
-        SavedBoard(AllTwos);
         Saved(("totalXpEvents", 5), ("xpLevel", 2));
-        game = GameHost.Boot(dataDir);
-        game.Click("playButton");
-        game.Wait(10.5f);
+        Play(AllTwos);
+        game.Wait(10);
         for (var i = 0; i < 4; i++) MakeMove();
 
         Assert.Equal(3, contexts.gameState.xpLevel.value);
