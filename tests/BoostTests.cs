@@ -94,4 +94,17 @@ public class BoostTests : GameTest
         Assert.True(contexts.gameState.isShuffleBoostUnlocked);
         Assert.False(contexts.gameState.isScoreMultiplierBoostUnlocked);
     }
+
+    [Fact]
+    public void GrantedRewardedVideoAppliesBoostWithConfiguredCooldown()
+    {
+        AdMobAdProvider.grantRewardedVideos = true;
+        PlayWithBoosts(0, AllTwos);
+
+        game.Click("scoreMultiplierBoostButton/boostButton");
+
+        Assert.Equal("x2", game.Active<UIOverlayController>().Single().scoreMultiplierLabel.text);
+        Assert.Equal(0, purchased);
+        Assert.True(contexts.gameState.blockScoreMultiplierBoostEntity.cooldown.value > 250);
+    }
 }

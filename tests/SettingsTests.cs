@@ -38,4 +38,15 @@ public class SettingsTests : GameTest
         Boot();
         Assert.True(GameServices.audioService.mute);
     }
+
+    [Fact]
+    public void RateButtonOpensStorePageAndIsTracked()
+    {
+        Boot();
+        game.Click("MainMenu/settingsButton");
+        game.Click("Settings/rateButton");
+
+        Assert.Equal(new[] { "market://details?id=com.example.game" }, UnityEngine.Application.openedURLs);
+        Assert.Contains("TrackRate", Output);
+    }
 }
