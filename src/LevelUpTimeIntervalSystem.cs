@@ -22,8 +22,8 @@ public sealed class LevelUpTimeIntervalSystem : ReactiveSystem<GameStateEntity> 
 
     protected override void Execute(List<GameStateEntity> entities) {
         var gameState = _contexts.gameState;
-        if (gameState.isRoundStarted && !gameState.hasGamePaused && gameState.hasLevelUpTimeInterval
-            && gameState.levelUpTimeInterval.value > 0) {
+        // A started round always has the interval; the round start sets it.
+        if (gameState.isRoundStarted && !gameState.hasGamePaused && gameState.levelUpTimeInterval.value > 0) {
             gameState.ReplaceLevelUpTimeInterval(gameState.levelUpTimeInterval.value - 1);
         }
     }
