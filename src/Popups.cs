@@ -497,6 +497,10 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener
         _reachabilityListener.AddReachabilityListener(this);
         iapService.OnPurchase += onPurchase;
         gameObject.SetActive(false);
+        // Covers a reachability set before this overlay existed, which raises no event.
+        var lApp = Contexts.sharedInstance.app;
+        if (lApp.hasReachability)
+            OnReachability(lApp.reachabilityEntity, lApp.reachability.value);
     }
 
     public void OnReachability(AppEntity entity, Reachability value)

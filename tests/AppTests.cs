@@ -43,10 +43,13 @@ public class AppTests : GameTest
         var port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         var host = "http://127.0.0.1:" + port + "/";
-        Saved(("gdprConsent", 1), ("tutorialComplete", true));
+        Saved(("tutorialComplete", true));
         game = GameHost.Boot(dataDir, host);
 
-        WaitUntil(() => game.Popups.Contains("ReachabilityOverlay"));
+        // The GDPR question holds the UI scene back until the first ping has failed.
+        WaitUntil(() => contexts.app.reachability.value == Reachability.Offline);
+        game.Click("okButton");
+        WaitUntil(() => contexts.app.isInitialized);
         Assert.Contains("ReachabilityOverlay", game.Popups);
 
         using var server = new HttpListener();
