@@ -66,11 +66,18 @@ public class GameController : MonoBehaviour
         XpLevelHelper.Init(gameConfig.levelUpXpEvents, gameConfig.maxXpGain);
         SaveGame.Init(_contexts);
 
-        _appServices.Initialize(appServices => gameServices.Initialize(
-            services => sceneConfig.LoadAndActivateAllScenes(gameObject, onScenesLoaded, progress => { })));
+        _appServices.Initialize(appServices => gameServices.Initialize(services =>
+        {
+            createSystems();
+            sceneConfig.LoadAndActivateAllScenes(gameObject, onScenesLoaded, progress => { });
+        }));
     }
 
-    void onScenesLoaded()
+    /// <summary>
+    /// The systems are created before the scenes load, so that their collectors see every change
+    /// made while the scenes activate.
+    /// </summary>
+    void createSystems()
     {
         _systems = new Feature("Systems")
             .Add(new AppSystems(_contexts))
@@ -83,7 +90,10 @@ public class GameController : MonoBehaviour
             .Add(new CleanupSystems(_contexts))
             .Add(new InputActionCleanupSystems(_contexts))
             .Add(new CommandCleanupSystems(_contexts));
+    }
 
+    void onScenesLoaded()
+    {
         _systems.Initialize();
         _contexts.app.isInitialized = true;
         AppServices.trackingService.TrackSessionStart();
@@ -91,7 +101,7 @@ public class GameController : MonoBehaviour
 
     void Update()
     {
-        if (_systems != null)
+        if (_contexts.app.isInitialized)
         {
             _systems.Execute();
             _systems.Cleanup();
@@ -102,7 +112,7 @@ public class GameController : MonoBehaviour
 
     void OnApplicationPause(bool paused)
     {
-        if (_systems == null)
+        if (!_contexts.app.isInitialized)
         {
             return;
         }
@@ -121,7 +131,7 @@ public class GameController : MonoBehaviour
 
     void OnApplicationQuit()
     {
-        if (_systems != null)
+        if (_contexts.app.isInitialized)
         {
             saveRound();
         }

@@ -43,18 +43,25 @@ public class AppTests : GameTest
         var port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         var host = "http://127.0.0.1:" + port + "/";
-        Saved(("tutorialComplete", true));
-        game = GameHost.Boot(dataDir, host);
-
-        // The GDPR question holds the UI scene back until the first ping has failed.
-        WaitUntil(() => contexts.app.reachability.value == Reachability.Offline);
-        game.Click("okButton");
-        WaitUntil(() => contexts.app.isInitialized);
-        Assert.Contains("ReachabilityOverlay", game.Popups);
-
         using var server = new HttpListener();
         server.Prefixes.Add(host);
         server.Start();
+        var firstPing = server.GetContextAsync();
+        Saved(("tutorialComplete", true));
+        game = GameHost.Boot(dataDir, host);
+
+        // The GDPR question holds the scenes back; the first ping fails once the UI scene is built.
+        game.Click("okButton");
+        WaitUntil(() => game.Active<Match_n_Tile.SafeAreaCanvas>().Any());
+        Assert.False(contexts.app.isInitialized);
+        firstPing.Result.Response.StatusCode = 503;
+        firstPing.Result.Response.Close();
+        Thread.Sleep(500);
+        WaitUntil(() => contexts.app.isInitialized);
+        game.Frames(2);
+        Assert.Equal(Reachability.Offline, contexts.app.reachability.value);
+        Assert.Contains("ReachabilityOverlay", game.Popups);
+
         server.BeginGetContext(result => server.EndGetContext(result).Response.Close(), null);
         WaitUntil(() => !game.Popups.Contains("ReachabilityOverlay"));
         Assert.DoesNotContain("ReachabilityOverlay", game.Popups);
