@@ -31,7 +31,7 @@ public class FlexibleBackground : FlexibleUI
         if (!this.overwriteColor)
         {
 		    Color themeColor = theme.camColor;
-		    themeColor.a = 0.9f;
+		    themeColor.a = this.alpha;
             
 		    backgroundImage.color = themeColor;
         }

@@ -41,4 +41,9 @@ public class FlexibleText : FlexibleUI
     {
         themeService.OnThemeChanged -= this.applyTheme;
     }
+
+    void OnDestroy()
+    {
+        this.DisableTheme();
+    }
 }

@@ -387,6 +387,11 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
         iapService.OnPurchase += onPurchase;
     }
 
+    void OnDestroy()
+    {
+        iapService.OnPurchase -= onPurchase;
+    }
+
     public void OnInitialized(AppEntity entity)
     {
         if (_contexts.gameState.isTutorialComplete)
@@ -501,6 +506,11 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener
         var lApp = Contexts.sharedInstance.app;
         if (lApp.hasReachability)
             OnReachability(lApp.reachabilityEntity, lApp.reachability.value);
+    }
+
+    void OnDestroy()
+    {
+        iapService.OnPurchase -= onPurchase;
     }
 
     public void OnReachability(AppEntity entity, Reachability value)
@@ -635,6 +645,11 @@ public class SettingsPopup : AbstractPopup
         iapService.OnPurchase += onPurchase;
     }
 
+    void OnDestroy()
+    {
+        iapService.OnPurchase -= onPurchase;
+    }
+
     public override void Show(Action onShowComplete)
     {
         base.Show(onShowComplete);
@@ -741,9 +756,14 @@ public class ThemePopup : AbstractPopup
         themeService.OnThemeChanged += applyTheme;
     }
 
+    void OnDestroy()
+    {
+        themeService.OnThemeChanged -= applyTheme;
+    }
+
     void applyTheme(ITheme theme)
     {
-        var lPreviews = GetComponentsInChildren<ThemePreview>();
+        var lPreviews = GetComponentsInChildren<ThemePreview>(true);
         foreach (var lPreview in lPreviews)
             lPreview.radio.sprite = (object)lPreview.theme == (object)theme ? radioChecked : radioUnchecked;
     }

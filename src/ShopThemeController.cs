@@ -11,9 +11,14 @@ public class ShopThemeController : MonoBehaviour {
     private void Start()
     {
         applyTheme(themeService.currentTheme);
-        // The theme is applied once at start and again on every change; this handler is never
-        // removed here, so the service keeps a reference to this component.
+        // The theme is applied once at start and again on every change until this component is
+        // destroyed.
         themeService.OnThemeChanged += applyTheme;
+    }
+
+    private void OnDestroy()
+    {
+        themeService.OnThemeChanged -= applyTheme;
     }
 
     private void applyTheme(ITheme theme)

@@ -11,6 +11,10 @@ public class SettingsTests : GameTest
         game.Click("MainMenu/settingsButton");
         game.Click("Settings/themeButton");
         Assert.Contains("Themes", game.Popups);
+        // The radios mark the current theme as soon as the popup opens.
+        var popup = game.Active<ThemePopup>().Single();
+        Assert.All(popup.GetComponentsInChildren<ThemePreview>(), p => Assert.Equal(
+            p.theme.name == "Classic" ? popup.radioChecked : popup.radioUnchecked, p.radio.sprite));
 
         game.Click("selectNight");
 

@@ -8,6 +8,7 @@ public class StartTests : GameTest
     {
         game = GameHost.Boot(dataDir);
         Assert.Equal(new[] { "gdprPopup" }, game.Popups);
+        Assert.True(AppServices.localeService.NeedsGDPRConsent("GR"));
 
         game.Click("okButton");
         game.Wait(0.5f);

@@ -4,6 +4,7 @@ using UnityEngine;
 namespace Match_n_Tile {
     public abstract class AbstractSafeArea : MonoBehaviour, ISafeAreaListener {
         protected Contexts _contexts;
+        GameStateEntity _safeAreaListener;
 
         protected abstract void UpdateLayout(Rect area);
 
@@ -14,14 +15,18 @@ namespace Match_n_Tile {
         protected virtual void Awake() {
             _contexts = Contexts.sharedInstance;
 
-            GameStateEntity safeAreaEntity = _contexts.gameState.CreateEntity();
-            safeAreaEntity.AddSafeAreaListener(this);
+            _safeAreaListener = _contexts.gameState.CreateEntity();
+            _safeAreaListener.AddSafeAreaListener(this);
 
             if (_contexts.gameState.hasSafeArea) {
                 SafeAreaComponent safeArea = _contexts.gameState.safeArea;
                 OnSafeArea(_contexts.gameState.safeAreaEntity, safeArea.top, safeArea.bottom, safeArea.left,
                     safeArea.right, safeArea.bannerSize, safeArea.bannerPosition);
             }
+        }
+
+        protected virtual void OnDestroy() {
+            _safeAreaListener.Destroy();
         }
 
         /// <summary>

@@ -28,6 +28,10 @@ namespace Match_n_Tile {
             // bought.
             iapService.OnPurchase += onPurchase;
         }
+
+        void OnDestroy() {
+            iapService.OnPurchase -= onPurchase;
+        }
     
         public override void Show(Action onShowComplete) {
             base.Show(onShowComplete);

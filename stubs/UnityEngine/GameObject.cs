@@ -105,19 +105,19 @@ namespace UnityEngine
             return all.Length > 0 ? all[0] : default(T);
         }
 
-        public T[] GetComponentsInChildren<T>()
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             var list = new List<T>();
-            Collect(list);
+            Collect(list, includeInactive);
             return list.ToArray();
         }
 
-        void Collect<T>(List<T> list)
+        void Collect<T>(List<T> list, bool includeInactive)
         {
-            if (!activeInHierarchy) return;
+            if (!includeInactive && !activeInHierarchy) return;
             foreach (var c in components)
                 if (c is T found) list.Add(found);
-            foreach (var child in transform.children) child.gameObject.Collect(list);
+            foreach (var child in transform.children) child.gameObject.Collect(list, includeInactive);
         }
     }
 }
