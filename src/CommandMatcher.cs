@@ -254,22 +254,22 @@ public sealed partial class CommandMatcher {
 
 public sealed partial class CommandMatcher {
 
-    /// <summary>Entitas.IAllOfMatcher`1[CommandEntity] Matcher for CommandEntity based on the passed indices.</summary>
+    /// <summary>AllOf matcher for CommandEntity based on the passed indices.</summary>
     public static Entitas.IAllOfMatcher<CommandEntity> AllOf(params int[] indices) {
         return Entitas.Matcher<CommandEntity>.AllOf(indices);
     }
 
-    /// <summary>Entitas.IAllOfMatcher`1[CommandEntity] Matcher for CommandEntity based on the passed matchers.</summary>
+    /// <summary>AllOf matcher for CommandEntity based on the passed matchers.</summary>
     public static Entitas.IAllOfMatcher<CommandEntity> AllOf(params Entitas.IMatcher<CommandEntity>[] matchers) {
         return Entitas.Matcher<CommandEntity>.AllOf(matchers);
     }
 
-    /// <summary>Entitas.IAnyOfMatcher`1[CommandEntity] Matcher for CommandEntity based on the passed indices.</summary>
+    /// <summary>AnyOf matcher for CommandEntity based on the passed indices.</summary>
     public static Entitas.IAnyOfMatcher<CommandEntity> AnyOf(params int[] indices) {
         return Entitas.Matcher<CommandEntity>.AnyOf(indices);
     }
 
-    /// <summary>Entitas.IAnyOfMatcher`1[CommandEntity] Matcher for CommandEntity based on the passed matchers.</summary>
+    /// <summary>AnyOf matcher for CommandEntity based on the passed matchers.</summary>
     public static Entitas.IAnyOfMatcher<CommandEntity> AnyOf(params Entitas.IMatcher<CommandEntity>[] matchers) {
         return Entitas.Matcher<CommandEntity>.AnyOf(matchers);
     }

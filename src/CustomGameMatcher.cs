@@ -12,7 +12,10 @@ public sealed class CustomGameMatcher
             {
                 // Matches entities that have all four of these component indices. The matcher is
                 // built once and cached. componentNames gives it readable names when printed.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(27, 28, 32, 34);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.Piece,
+                                                                             GameComponentsLookup.PieceScore,
+                                                                             GameComponentsLookup.PositionX,
+                                                                             GameComponentsLookup.PositionY);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherPiece = matcher;
             }

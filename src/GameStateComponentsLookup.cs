@@ -90,8 +90,8 @@ public static class GameStateComponentsLookup {
     public const int GameOverListener = 81;
 
     /// <summary>
-    /// Sizes each entity's component array, so it must be one more than the highest index above (79
-    /// + 1 = 80).
+    /// Sizes each entity's component array, so it must be one more than the highest index above (81
+    /// + 1 = 82).
     /// </summary>
     public const int TotalComponents = 82;
 
