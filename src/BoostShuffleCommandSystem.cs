@@ -99,7 +99,7 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
         var itemsPerSide = (int) Math.Ceiling(Math.Sqrt(positions.Length));
         var center = new Vector2Int(boardWidth / 2 - itemsPerSide / 2, boardHeight / 2 - itemsPerSide / 2);
 
-        for (var i = 0; i < positions.Count(); i++)
+        for (var i = 0; i < positions.Length; i++)
         {
             var piece = positions[i];
             var x = i % itemsPerSide + center.x;

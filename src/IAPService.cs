@@ -99,7 +99,7 @@ public class IAPService : IStoreListener
             }
             else
             {
-                _logger.Debug($"[NOT INITIALIZED] RestorePurchases");
+                _logger.Debug("[NOT INITIALIZED] RestorePurchases");
             }
         });
     }

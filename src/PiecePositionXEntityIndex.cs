@@ -97,7 +97,7 @@ public class PiecePositionXEntityIndex : AbstractEntityIndex<GameEntity, int> {
         list.Add(entity);
         // Every insert sorts the column again, keeping rows in ascending order, e.g. rows 3,0,2
         // come out 0,2,3.
-        list.Sort(new System.Comparison<GameEntity>(sortByPositionY));
+        list.Sort(sortByPositionY);
         
         var e = entity.aerc as SafeAERC;
         if (e != null)

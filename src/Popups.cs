@@ -181,8 +181,7 @@ public class ErrorOverlay : MonoBehaviour, IErrorListener
 
     void Awake()
     {
-        var lAppEntity = Contexts.sharedInstance.app.CreateEntity();
-        lAppEntity.AddErrorListener(this);
+        Contexts.sharedInstance.app.CreateEntity().AddErrorListener(this);
         gameObject.SetActive(false);
     }
 
@@ -549,8 +548,7 @@ public class ResumeGameCountownPopup : MonoBehaviour, IResumeGameCountdownListen
     void Awake()
     {
         _contexts = Contexts.sharedInstance;
-        GameStateEntity lGameStateEntity = _contexts.gameState.CreateEntity();
-        lGameStateEntity.AddResumeGameCountdownListener(this);
+        _contexts.gameState.CreateEntity().AddResumeGameCountdownListener(this);
         timerIndicator.gameObject.SetActive(false);
     }
 

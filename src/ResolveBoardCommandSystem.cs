@@ -105,7 +105,7 @@ public sealed class ResolveBoardCommandSystem : ReactiveSystem<CommandEntity>
             // chain.
             var newPieceScore = themeService.GetScoreWithLinkCount(_contexts.gameState.currentLinkScore.value, index);
             headEntity.ReplacePieceScore(newPieceScore);
-            ScoreComponentExtension.AddScore(_contexts.gameState, newPieceScore);
+            _contexts.gameState.AddScore(newPieceScore);
         }
         else
         {

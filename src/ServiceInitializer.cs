@@ -47,7 +47,7 @@ public class ServiceInitializer : IAsyncService
     {
         if (_pendingServices.Count == 0)
         {
-            _logger.Debug($"All services initialized");
+            _logger.Debug("All services initialized");
 
             if (_onInitialized != null)
             {

@@ -50,7 +50,7 @@ public class Switch : MonoBehaviour
         }
         else
         {
-            knob.DOLocalMoveX((float)(_isEnabled ? onPos : offPos), switchDuration).Play();
+            knob.DOLocalMoveX(_isEnabled ? onPos : offPos, switchDuration).Play();
             background.DOColor(_isEnabled ? onColor : offColor, switchDuration).Play();
         }
     }

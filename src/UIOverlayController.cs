@@ -161,7 +161,7 @@ public class UIOverlayController : MonoBehaviour, IRoundStartedListener,
             var main = particleSystem.main;
             main.startColor = scoreMultiplierLabel.color;
 
-            obj.SetActive(transform);
+            obj.SetActive(true);
 
             particleSystem.Play();
         }

@@ -34,7 +34,7 @@ namespace Match_n_Tile {
             
             var groups = createMatchingGroups()
                 .Where(group => group.Count > 1) // ignore individual pieces
-                .OrderByDescending(@group => @group.Count)
+                .OrderByDescending(group => group.Count)
                 .ToArray();
 
             // Example: one group of 3 hints; groups of 3 and 2 (total 5) hint the 3; groups of 3

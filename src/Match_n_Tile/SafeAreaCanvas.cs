@@ -40,8 +40,6 @@ namespace Match_n_Tile {
 		/// </summary>
 		protected override void UpdateLayout( Rect safeArea )
 		{
-			Vector2 safeAreaSize = safeArea.size;
-
 			Vector2 availExtraSpace =	new Vector2(
 									Screen.width - safeArea.width,
 									Screen.height - safeArea.height
