@@ -140,12 +140,12 @@ public abstract class AbstractBoostButton : MonoBehaviour, ITotalXpEventsListene
             float unlockAnimationDuration = 0.4f;
             lockImage.transform.DOScale(new Vector3(2, 2, 1), unlockAnimationDuration).Play();
             DOTween.To(() => lockImage.color, c => lockImage.color = c, Color.clear, unlockAnimationDuration).Play();
-            var lastIconColor = icon.color;
+            var transparentIconColor = icon.color;
             // The starting colour is kept so the icon fades back in to it from transparent over
             // twice the lock fade time.
             var fullIconColor = icon.color;
-            lastIconColor.a = 0;
-            icon.color = lastIconColor;
+            transparentIconColor.a = 0;
+            icon.color = transparentIconColor;
             DOTween
                 .To(() => icon.color, c => icon.color = c, fullIconColor, unlockAnimationDuration * 2)
                 .OnComplete(() =>

@@ -41,10 +41,10 @@ public class BoostInfo : MonoBehaviour
         // Kills any running tweens and restores base colours first, so re-enabling never stacks
         // loops.
         reset();
-        var tweentTime = 0.8f;
-        _backgroundTween = backgroundImage.DOColor(backgroundImageColorInverted, tweentTime).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
-        _textTween = DOTween.To(() => text.color, c => text.color = c, textColorInverted, tweentTime).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
-        _closeImageTween = closeImage.DOColor(closeImageColorInverted, tweentTime).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
+        var tweenTime = 0.8f;
+        _backgroundTween = backgroundImage.DOColor(backgroundImageColorInverted, tweenTime).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
+        _textTween = DOTween.To(() => text.color, c => text.color = c, textColorInverted, tweenTime).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
+        _closeImageTween = closeImage.DOColor(closeImageColorInverted, tweenTime).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
     }
 
     private void reset()

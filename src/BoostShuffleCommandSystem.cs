@@ -88,29 +88,29 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
         var boardHeight = configService.gameConfig.boardHeight;
         var piecesCount = pieces.Count;
         
-        var positions = group.First().ToArray();
-        var avaliablePositions = new List<Vector2Int>();
+        var largestGroupPieces = group.First().ToArray();
+        var availablePositions = new List<Vector2Int>();
         for (var i = 0; i < piecesCount; i++)
         {
-            avaliablePositions.Add(new Vector2Int(i % boardWidth, i / boardWidth));
+            availablePositions.Add(new Vector2Int(i % boardWidth, i / boardWidth));
         }
 
         // Twelve pieces of one score give a side of 4, so they fill three rows of a 4-wide block.
-        var itemsPerSide = (int) Math.Ceiling(Math.Sqrt(positions.Length));
+        var itemsPerSide = (int) Math.Ceiling(Math.Sqrt(largestGroupPieces.Length));
         var center = new Vector2Int(boardWidth / 2 - itemsPerSide / 2, boardHeight / 2 - itemsPerSide / 2);
 
-        for (var i = 0; i < positions.Length; i++)
+        for (var i = 0; i < largestGroupPieces.Length; i++)
         {
-            var piece = positions[i];
+            var piece = largestGroupPieces[i];
             var x = i % itemsPerSide + center.x;
             var y = i / itemsPerSide + center.y;
             piece.AddPositionX(x);
             piece.AddPositionY(y);
-            avaliablePositions.Remove(new Vector2Int(x, y));
+            availablePositions.Remove(new Vector2Int(x, y));
         }
 
         // Odd rows are ordered right to left, so the fill snakes across the board.
-        avaliablePositions.Sort((v1, v2) =>
+        availablePositions.Sort((v1, v2) =>
         {
             if (v1.y != v2.y)
             {
@@ -130,10 +130,10 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
             var entities = group[i];
             foreach (var entity in entities)
             {
-                var position = avaliablePositions.First();
+                var position = availablePositions.First();
                 entity.AddPositionX(position.x);
                 entity.AddPositionY(position.y);
-                avaliablePositions.RemoveAt(0);
+                availablePositions.RemoveAt(0);
             }
         }
     }

@@ -123,8 +123,8 @@ public class EntityService
     GameEntity getConnectionAt(int x, int y)
     {
         var board = _contexts.gameState.board;
-        var validEntity = x >= 0 && x < board.x && y >= 0 && y < board.y;
-        return validEntity ? _contexts.game.GetEntityWithPosition(x, y) : null;
+        var isOnBoard = x >= 0 && x < board.x && y >= 0 && y < board.y;
+        return isOnBoard ? _contexts.game.GetEntityWithPosition(x, y) : null;
     }
 }
 

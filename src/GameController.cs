@@ -42,7 +42,7 @@ public class GameController : MonoBehaviour
             && AppServices.userDataService.gdprConsent == GdprConsent.NONE)
         {
             gdprPopup.gameObject.SetActive(true);
-            gdprPopup.RequestConstent(consent => initialize());
+            gdprPopup.RequestConsent(consent => initialize());
         }
         else
         {

@@ -35,15 +35,15 @@ public class LinkView : MonoBehaviour, ILinkHeadListener, ILinkOriginRemovedList
         link.material.color = themeService.GetPieceColor(entity.pieceScore.value);
 
         _linkPositions.Clear();
-        var origin = _contexts.game.linkOriginEntity;
+        var current = _contexts.game.linkOriginEntity;
         // Follows nextLink from the origin until an entity has none; each piece's position becomes
         // one point on the line.
-        while (origin != null)
+        while (current != null)
         {
-            var nextLink = origin.hasNextLink ? origin.nextLink.value : null;
-            _linkPositions.Add(new Vector3(origin.positionX.value,
-                                           origin.positionY.value));
-            origin = nextLink;
+            var nextLink = current.hasNextLink ? current.nextLink.value : null;
+            _linkPositions.Add(new Vector3(current.positionX.value,
+                                           current.positionY.value));
+            current = nextLink;
         }
 
         // The count is set before the points so the renderer draws exactly this chain and none of

@@ -68,10 +68,10 @@ public class PiecePositionXEntityIndex : AbstractEntityIndex<GameEntity, int> {
             {
                 // With SafeAERC, release only when this index is an owner, so releasing twice does
                 // not throw.
-                var e = entity.aerc as SafeAERC;
-                if (e != null)
+                var safeAerc = entity.aerc as SafeAERC;
+                if (safeAerc != null)
                 {
-                    if (e.owners.Contains(this))
+                    if (safeAerc.owners.Contains(this))
                     {
                         entity.Release(this);
                     }
@@ -99,11 +99,11 @@ public class PiecePositionXEntityIndex : AbstractEntityIndex<GameEntity, int> {
         // come out 0,2,3.
         list.Sort(sortByPositionY);
         
-        var e = entity.aerc as SafeAERC;
-        if (e != null)
+        var safeAerc = entity.aerc as SafeAERC;
+        if (safeAerc != null)
         {
             // Retaining twice would throw with SafeAERC, so ownership is checked first.
-            if (!e.owners.Contains(this))
+            if (!safeAerc.owners.Contains(this))
             {
                 entity.Retain(this);
             }
@@ -121,10 +121,10 @@ public class PiecePositionXEntityIndex : AbstractEntityIndex<GameEntity, int> {
         // runs.
         list.Remove(entity);
         
-        var e = entity.aerc as SafeAERC;
-        if (e != null)
+        var safeAerc = entity.aerc as SafeAERC;
+        if (safeAerc != null)
         {
-            if (e.owners.Contains(this))
+            if (safeAerc.owners.Contains(this))
             {
                 entity.Release(this);
             }

@@ -210,7 +210,7 @@ public class GDPRPopup : MonoBehaviour
     /// <summary>
     /// Consent is passed to the callback as 1 for OK and 0 for close.
     /// </summary>
-    public void RequestConstent(Action<int> onConsent)
+    public void RequestConsent(Action<int> onConsent)
     {
         okButton.onClick.AddListener(onOkClicked);
         closeButton.onClick.AddListener(onCloseClicked);

@@ -173,9 +173,9 @@ public class SceneLoader : MonoBehaviour
     {
         var progress = 0f;
 
-        foreach (AsyncOperation allAsyncOperation in _allAsyncOperations)
+        foreach (AsyncOperation asyncOperation in _allAsyncOperations)
         {
-            progress += allAsyncOperation.progress;
+            progress += asyncOperation.progress;
         }
 
         _onProgress(progress / _sceneConfig.scenePaths.Length);

@@ -38,8 +38,8 @@ public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity> {
 
         var xpLevelHelper = XpLevelHelper.instance;
         // Replaces the accumulated XP events with the count kept after progress loss.
-        var lostEvents = xpLevelHelper.GetTotalEventsWithLostProgress(_contexts.gameState.totalXpEvents.value);
-        _contexts.gameState.ReplaceTotalXpEvents(lostEvents);
+        var keptEvents = xpLevelHelper.GetTotalEventsWithLostProgress(_contexts.gameState.totalXpEvents.value);
+        _contexts.gameState.ReplaceTotalXpEvents(keptEvents);
         
         _contexts.gameState.ReplaceLevelUpTimeInterval(configService.gameConfig.levelUpForcedTimeInterval);
 

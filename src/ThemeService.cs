@@ -9,9 +9,9 @@ public class ThemeService
 
     readonly System.Collections.Generic.Dictionary<string, ITheme> _themes;
     readonly UserDataService _userDataService;
-    string _currentTheme;
+    string _currentThemeName;
 
-    public ITheme currentTheme => _themes[_currentTheme];
+    public ITheme currentTheme => _themes[_currentThemeName];
 
     public ThemeService(ITheme[] themes, UserDataService userDataService)
     {
@@ -34,7 +34,7 @@ public class ThemeService
     public void SetTheme(string name)
     {
         _userDataService.themeName = name;
-        _currentTheme = name;
+        _currentThemeName = name;
         OnThemeChanged?.Invoke(_themes[name]);
     }
 
@@ -87,11 +87,11 @@ public class ThemeService
             return 2;
 
         var sum = score * count;
-        var b = score;
-        while (b * 2 <= sum)
+        var result = score;
+        while (result * 2 <= sum)
         {
-            b *= 2;
+            result *= 2;
         }
-        return b;
+        return result;
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 public class TrackingService
 {
-    readonly ITracker[] _tracker;
+    readonly ITracker[] _trackers;
     readonly UserDataService _userDataService;
     readonly TimeService _timeService;
 
@@ -13,11 +13,11 @@ public class TrackingService
     /// <summary>
     /// Trackers receive events in the order they are passed in.
     /// </summary>
-    public TrackingService(UserDataService userDataService, TimeService timeService, params ITracker[] tracker)
+    public TrackingService(UserDataService userDataService, TimeService timeService, params ITracker[] trackers)
     {
         _userDataService = userDataService;
         _timeService = timeService;
-        _tracker = tracker;
+        _trackers = trackers;
     }
 
     // Game
@@ -26,7 +26,7 @@ public class TrackingService
     {
         // The session start time is kept so that TrackSessionEnd can work out the duration.
         _sessionStartedTime = _timeService.time;
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackSessionStart();
         }
@@ -37,7 +37,7 @@ public class TrackingService
         // The duration is in the units of timeService.time, rounded to a whole number. If no
         // session was started, the start time is 0.
         var duration = (int)Math.Round(_timeService.time - _sessionStartedTime);
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackSessionEnd(duration);
         }
@@ -45,7 +45,7 @@ public class TrackingService
 
     public void TrackRestart()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackRestart();
         }
@@ -53,7 +53,7 @@ public class TrackingService
 
     public void TrackTutorialComplete()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackTutorialComplete();
         }
@@ -61,7 +61,7 @@ public class TrackingService
 
     public void TrackRate()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackRate();
         }
@@ -69,7 +69,7 @@ public class TrackingService
 
     public void TrackXpromo()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackXpromo();
         }
@@ -82,7 +82,7 @@ public class TrackingService
     public void TrackPurchase(string productId, string currencyCode, int quantity, double unitPrice, string transactionId, string receipt)
     {
         var googlePurchaseData = new GooglePurchaseData(receipt);
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackAndroidPurchase(productId, currencyCode, quantity, unitPrice, receipt, googlePurchaseData.signature);
         }
@@ -95,20 +95,20 @@ public class TrackingService
         _userDataService.interstitialsSeen++;
         if (_userDataService.interstitialsSeen == 10)
         {
-            foreach (var tracker in _tracker)
+            foreach (var tracker in _trackers)
             {
                 tracker.TrackInterstitialAchievement1();
             }
         }
         if (_userDataService.interstitialsSeen == 25)
         {
-            foreach (var tracker in _tracker)
+            foreach (var tracker in _trackers)
             {
                 tracker.TrackInterstitialAchievement2();
             }
         }
 
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackInterstitialShow();
         }
@@ -116,7 +116,7 @@ public class TrackingService
 
     public void TrackInterstitialFail()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackInterstitialFail();
         }
@@ -124,7 +124,7 @@ public class TrackingService
 
     public void TrackInterstitialLeave()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackInterstitialLeave();
         }
@@ -132,7 +132,7 @@ public class TrackingService
 
     public void TrackRewardedVideoShow()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackRewardedVideoShow();
         }
@@ -140,7 +140,7 @@ public class TrackingService
 
     public void TrackRewardedVideoFail()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackRewardedVideoFail();
         }
@@ -148,7 +148,7 @@ public class TrackingService
 
     public void TrackRewardedVideoLeave()
     {
-        foreach (var tracker in _tracker)
+        foreach (var tracker in _trackers)
         {
             tracker.TrackRewardedVideoLeave();
         }

@@ -34,9 +34,9 @@ namespace Match_n_Tile {
             
             // Positive when the top inset exceeds the bottom inset, moving the camera up.
             var offsetY = Screen.height - safeArea.yMax - safeArea.yMin;
-            var topOffsetY = Screen.height - safeArea.yMax + safeArea.yMin;
+            var totalInsetY = Screen.height - safeArea.yMax + safeArea.yMin;
             
-            Camera.main.orthographicSize += topOffsetY * (Camera.main.orthographicSize / Screen.height);
+            Camera.main.orthographicSize += totalInsetY * (Camera.main.orthographicSize / Screen.height);
 
             var unitRatio = Camera.main.orthographicSize / Screen.height;
 
